@@ -32,6 +32,7 @@ namespace UnityEngine
     }
 
     public class MonoBehaviour : Component { }
+
     public class GameObject : Object
     {
         public static List<GameObject> objects = new();
@@ -50,9 +51,9 @@ namespace UnityEngine
 
         public void SendMessage(string methodName, object value = null)
         {
+            var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             foreach (var component in components)
             {
-                var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
                 component.GetType().GetMethod(methodName, flags)?.Invoke(component, value == null ? null : new[] { value });
             }
         }
@@ -60,6 +61,7 @@ namespace UnityEngine
 
     public class Transform { public Vector3 position; public Quaternion rotation; }
     public struct Quaternion { }
+
     public struct Vector2
     {
         public float x, y;
@@ -75,6 +77,7 @@ namespace UnityEngine
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
     }
+
     public class Rigidbody2D : Component { public Vector2 velocity; }
     public class Collision2D { }
     public class Collider2D : Component { }
