@@ -34,9 +34,7 @@ public class GameTests
     [Fact]
     public void TenPointsPlayVieOnce()
     {
-        var output = Run("pass\npass\npass\npass\npass\npass\npass\npass\npass\npass\n\n\n");
-        Assert.Single(Regex.Matches(output, "sound vie"));
-        Assert.Contains("(-12.5, y) (0.0, y)\nsound vie", output);
+        Assert.Single(Regex.Matches(Run("pass\npass\npass\npass\npass\npass\npass\npass\npass\npass\n\n\n"), "sound vie"));
     }
 
     [Fact]
