@@ -17,11 +17,11 @@ public class LogicScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // x holds the last multiple of ten that played a sound; if the score jumps by several
-        // tens, one sound plays per frame until x catches up.
-        if (Playerscore-x>= 10)
+        // lastSoundScore holds the last multiple of ten that played a sound; if the score jumps
+        // by several tens, one sound plays per frame until it catches up.
+        if (Playerscore-lastSoundScore>= 10)
         {
-            x += 10;
+            lastSoundScore += 10;
             AudioScript.PlayMusic(AudioScript.vie);
         }
         
@@ -35,7 +35,7 @@ public class LogicScript : MonoBehaviour
     /// <summary>
     /// Starts at zero and resets when Restart reloads the scene.
     /// </summary>
-    int x = 0;
+    int lastSoundScore = 0;
 
 
     [ContextMenu("Increase Score")]
